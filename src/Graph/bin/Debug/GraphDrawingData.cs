@@ -53,14 +53,12 @@ namespace GraphEntities
 
         public Points(double[][] pointsArray)
         {
-            Point[] points;
-            points = Array.ConvertAll(pointsArray, doubleCouple =>
+            m_points = new List<Point>(Array.ConvertAll(pointsArray, doubleCouple =>
                 { if (doubleCouple.Length != 2)
                     throw new Exception("Points new(double[][]): double massive format error");
                 return new Point(doubleCouple[0],
                                  doubleCouple[1]); 
-                                 });
-            m_points = new List<Point>(points);
+                                 }));
         }
 
         public Points(List<Point> pointsList)
